@@ -10,14 +10,21 @@ namespace RandomApp
             int rndSayi, enterSayi,i=0;
             // Next's upper bound is exclusive, so the secret is 0 to 9, never 10.
             rndSayi = rnd.Next(0, 10);
-            Console.WriteLine(new string('-', 25) + "\n-> Random Değer Üretildi.\n-> Üretilen Random Değer 0 ile 10 Arasında Olabilir.\n" + new string('-', 25));
-            // Runs at most three times: i takes 0, 1, 2, and i + 1 is the try number shown. A
+            Console.WriteLine(new string('-', 25) + "\n-> Random Değer Üretildi.\n-> Üretilen Random Değer 0 ile 9 Arasında Olabilir.\n" + new string('-', 25));
+            // Counts at most three guesses: i takes 0, 1, 2, and i + 1 is the try number shown. A
             // correct guess leaves early through break.
             do
             {
                 Console.Write("-> {0}. Tahminin: ", i + 1);
-                // Empty or non-numeric input throws here, ending the game.
-                enterSayi = Convert.ToInt32(Console.ReadLine());
+                // Empty, non-numeric or too large input is asked for again: continue skips i++.
+                try
+                {
+                    enterSayi = Convert.ToInt32(Console.ReadLine());
+                }
+                catch (Exception e) when (e is FormatException || e is OverflowException)
+                {
+                    continue;
+                }
                 if (rndSayi == enterSayi)
                 {
                     Console.WriteLine(new string('-', 25) + "\nTebrik Ederim! {0} Deneme Hakkında Doğru Bildin.", i + 1);

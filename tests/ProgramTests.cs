@@ -31,8 +31,8 @@ namespace RandomApp.Tests
         [Fact]
         public void ThreeMissesShowTheSecret()
         {
-            string output = Play("10", "10", "10");
-            Assert.Contains("-> 3. Tahminin: ", output);
+            string output = Play("x", "", "99999999999", "10", "10", "10");
+            Assert.Contains("-> 1. Tahminin: -> 1. Tahminin: -> 1. Tahminin: -> 1. Tahminin: -> 2. Tahminin: -> 3. Tahminin: ", output);
             Assert.Matches(@"Doldu\.\n-> Bilgisayar .+: \d\n", output);
         }
 
